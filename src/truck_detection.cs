@@ -91,10 +91,9 @@ public class truck_detection : MonoBehaviour {
 			crane.GetComponent<Rigidbody>().isKinematic = false;
 			GameObject.FindWithTag("MainCamera").SendMessageUpwards("SetTar2");
 			parking_crane.SetActive(true);
-			// The loop only re-enables controls[0], so the other controls stay hidden.
 			for(int i = 0 ; i <= 2 ; i++)
 			{
-				controls[0].SetActive(true);
+				controls[i].SetActive(true);
 			}
 		}
 

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The level's timer; detection_Petrol only holds it.
+/// </summary>
+public class TimeController : MonoBehaviour {
+}
