@@ -9,7 +9,7 @@ using System.Collections.Generic;
 public class truck_detection : MonoBehaviour {
 
 	public GameObject parking,parking_ref;
-	bool p;
+	bool parked;
 	public GameObject[] controls;
 	public GameObject back_truck;
 	public GameObject crane;
@@ -41,8 +41,8 @@ public class truck_detection : MonoBehaviour {
 	}
 	public void OnTriggerEnter (Collider col)
 	{
-		// p latches after the first entry, so the snap and the coroutine run only once.
-		if(col.collider.name == "truckparking" && p == false)
+		// parked latches after the first entry, so the snap and the coroutine run only once.
+		if(col.collider.name == "truckparking" && parked == false)
 		{
 			Debug.Log ("truck parking1");
 			col.collider.gameObject.SetActive(false);
@@ -67,7 +67,7 @@ public class truck_detection : MonoBehaviour {
 			truck_arrow.SetActive(false);
 
 			StartCoroutine("dalay");
-			p = true;
+			parked = true;
 		}
 	}
 	IEnumerator dalay()

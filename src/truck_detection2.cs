@@ -9,7 +9,7 @@ using System.Collections.Generic;
 public class truck_detection2 : MonoBehaviour {
 	public GameObject truck_parking;
 	public Transform truck_par_obj;
-	bool p;
+	bool parked;
 	public GameObject level4_change2;
 	public GameObject[] controls;
 	public GameObject crane_arrow;
@@ -34,9 +34,9 @@ public class truck_detection2 : MonoBehaviour {
 	}
 	public void OnTriggerEnter (Collider col)
 	{
-		// p is never set here, so this can fire again whenever the trigger comes back on, which is
+		// parked is never set here, so this can fire again whenever the trigger comes back on, which is
 		// what lets i1 reach 2.
-		if(col.collider.name == "truckparking2" && p == false)
+		if(col.collider.name == "truckparking2" && parked == false)
 		{
 			i1 ++;
 			Debug.Log ("truck parking1");
